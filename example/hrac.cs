@@ -40,7 +40,7 @@ public class hrac {
 		g.gameObject.AddComponent<Rigidbody>();
 		g.transform.position = new Vector3(0, 0.5f, 0);
 		g.sipkaObj = new GameObject("sipka").AddComponent<Renderer>().transform;
-		g.sipkaObj.localScale = new Vector3(2, 2, 2);
+		g.sipkaObj.localScale = new Vector3(2, g.rychlostsipka, 2);
 		g.kameraObj = new GameObject("kamera").AddComponent<Camera>();
 		g.kameraObj.gameObject.AddComponent<Rigidbody>();
 		g.kameraObj.transform.position = new Vector3(0, 12, -7);

@@ -8,11 +8,12 @@ public class gula : MonoBehaviour {
 
 	public bool pohyb;
 	public float rychlostgula = 300;
-	public float rychlostsipka = 2;
+	public float rychlostsipka = 3;
+	Coroutine casovac;
 	void Start () {
 		// Each hole's scene restarts the 80-second countdown and resets the stroke count to 0 and
 		// the remaining shots to 12.
-		StartCoroutine(StartCasovac(80));
+		casovac = StartCoroutine(StartCasovac(80));
 		skore.level1=0;
 		skore.zostava=12;
 	}
@@ -120,6 +121,7 @@ public class gula : MonoBehaviour {
 	}
 	IEnumerator pauzaNacitaj(string scena)
 	{
+		StopCoroutine(casovac);
 		yield return new WaitForSeconds(2);
 		SceneManager.LoadScene(scena);
 	}

@@ -54,7 +54,11 @@ namespace UnityEngine {
 	}
 
 	public class MonoBehaviour : Component {
-		public void StartCoroutine (IEnumerator r) { motor.dalej(r); }
+		public Coroutine StartCoroutine (IEnumerator r) { motor.dalej(r); return new Coroutine { r = r }; }
+		public void StopCoroutine (Coroutine c) { motor.korutiny.Remove(c.r); }
+	}
+	public class Coroutine {
+		public IEnumerator r;
 	}
 	public class Renderer : Component { public bool enabled = true; }
 	public class Camera : Component { }

@@ -40,7 +40,7 @@ public class hratesty {
 	[Fact]
 	public void zaciatokjamky () {
 		string[] v = hraj("klikNovaHra\ncakaj 3\nklikSpat");
-		Assert.Equal("jamka1 | gula (0, 0.5, 0) | sipka 2 | Počet odpalov: 0 Zostáva: 12 | Zostáva: 80s", v[1]);
+		Assert.Equal("jamka1 | gula (0, 0.5, 0) | sipka 3 | Počet odpalov: 0 Zostáva: 12 | Zostáva: 80s", v[1]);
 		Assert.EndsWith("Zostáva: 77s", v[2]);
 		Assert.Equal("menu", v[3]);
 	}
@@ -66,7 +66,7 @@ public class hratesty {
 		Assert.Equal(6, najdi<Camera>().transform.position.x, 0.2);
 		v = hraj("klikNovaHra\nd 90\nFire1\ncakaj 1\nFire1\ncakaj 4");
 		Assert.Contains("Počet odpalov: 1 Zostáva: 11", v[5]);
-		Assert.StartsWith("jamka1 | gula (24, 0.5, 0) | sipka 2 |", v[6]);
+		Assert.StartsWith("jamka1 | gula (24, 0.5, 0) | sipka 3 |", v[6]);
 		Assert.Equal(0, najdi<gula>().transform.localEulerAngles.y);
 		Transform kamera = najdi<Camera>().transform;
 		Assert.Equal(najdi<gula>().transform.position.x, kamera.position.x);
@@ -77,7 +77,7 @@ public class hratesty {
 	public void jamka () {
 		string[] v = hraj("klikNovaHra\nFire1\ncakaj 3\ncakaj 1");
 		Assert.StartsWith("jamka1 | gula (0, 0.5, 11.5", v[3]);
-		Assert.Equal("jamka2 | gula (0, 0.5, 0) | sipka 2 | Počet odpalov: 0 Zostáva: 12 | Zostáva: 80s", v[4]);
+		Assert.Equal("jamka2 | gula (0, 0.5, 0) | sipka 3 | Počet odpalov: 0 Zostáva: 12 | Zostáva: 80s", v[4]);
 		Assert.Equal("koniec | Super, vyhral si :)", hraj("klikVyberLevely\nklik5\nFire1\ncakaj 2")[4]);
 	}
 
