@@ -88,28 +88,24 @@ public class gula : MonoBehaviour {
 		// Holes 1 to 4 stop the ball and load the next hole two seconds later; the hole is matched
 		// by collider name.
 		if(other.name =="diera1"){
-			string zoznam = "jamka2";
 			Debug.Log ("Gula v diere");
 			GetComponent<Rigidbody> ().velocity = new Vector3 (0, 0, 0);
-			StartCoroutine(pauzaNacitaj(zoznam));
+			StartCoroutine(pauzaNacitaj("jamka2"));
 		}
 		if(other.name =="diera2"){
-			string zoznam = "jamka3";
 			Debug.Log ("Gula v diere");
 			GetComponent<Rigidbody> ().velocity = new Vector3 (0, 0, 0);
-			StartCoroutine(pauzaNacitaj(zoznam));
+			StartCoroutine(pauzaNacitaj("jamka3"));
 		}
 		if(other.name =="diera3"){
-			string zoznam = "jamka4";
 			Debug.Log ("Gula v diere");
 			GetComponent<Rigidbody> ().velocity = new Vector3 (0, 0, 0);
-			StartCoroutine(pauzaNacitaj(zoznam));
+			StartCoroutine(pauzaNacitaj("jamka4"));
 		}
 		if(other.name =="diera4"){
-			string zoznam = "jamka5";
 			Debug.Log ("Gula v diere");
 			GetComponent<Rigidbody> ().velocity = new Vector3 (0, 0, 0);
-			StartCoroutine(pauzaNacitaj(zoznam));
+			StartCoroutine(pauzaNacitaj("jamka5"));
 		}
 		// The fifth hole ends the game with a win message instead of loading another hole.
 		if(other.name =="diera5"){
