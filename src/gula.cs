@@ -14,7 +14,7 @@ public class gula : MonoBehaviour {
 		// Each hole's scene restarts the 80-second countdown and resets the stroke count to 0 and
 		// the remaining shots to 12.
 		casovac = StartCoroutine(StartCasovac(80));
-		skore.level1=0;
+		skore.odpaly=0;
 		skore.zostava=12;
 	}
 	
@@ -40,7 +40,7 @@ public class gula : MonoBehaviour {
 				GetComponent<Rigidbody>().AddRelativeForce(0,0,rychlostgula);
 				pohyb=true;
 				StartCoroutine(zastavLoptu());
-				skore.level1++;
+				skore.odpaly++;
 				skore.zostava--;
 			}
 			if(Input.GetKey("r"))

@@ -4,11 +4,11 @@ using UnityEngine.SceneManagement;
 
 public class skore : MonoBehaviour {
 	/// <summary>
-	/// Static fields keep their values across scene loads; gula resets zostava and level1 at the
+	/// Static fields keep their values across scene loads; gula resets zostava and odpaly at the
 	/// start of every hole.
 	/// </summary>
 	public static int zostava = 12;
-	public static int level1;
+	public static int odpaly;
 	public Text pocetodpalov;
 	/// <summary>
 	/// Overwritten by StartCasovac with 80 when a hole starts.
@@ -22,7 +22,7 @@ public class skore : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		pocetodpalov.GetComponent<Text>().text="Počet odpalov: "+level1.ToString()+" Zostáva: "+zostava.ToString();
+		pocetodpalov.GetComponent<Text>().text="Počet odpalov: "+odpaly.ToString()+" Zostáva: "+zostava.ToString();
 		casovac.GetComponent<Text>().text="Zostáva: "+cas+"s";
 	}
 	public void klikSpat()
